@@ -1,0 +1,55 @@
+using UnityEngine;
+
+/// <summary>
+/// Video zone kinds available to the ad code.
+/// </summary>
+public enum ADCVideoZoneType
+{
+	None,
+	Interstitial,
+	V4VC
+}
+
+namespace AnimationOrTween
+{
+	public enum Trigger
+	{
+		OnClick,
+		OnHover,
+		OnPress,
+		OnHoverTrue,
+		OnHoverFalse,
+		OnPressTrue,
+		OnPressFalse,
+		OnActivate,
+		OnActivateTrue,
+		OnActivateFalse,
+		OnDoubleClick,
+		OnSelect,
+		OnSelectTrue,
+		OnSelectFalse,
+	}
+	
+	public enum Direction
+	{
+		/// <summary>
+		/// Values are signed, so negating one reverses its direction.
+		/// </summary>
+		Reverse = -1,
+		Toggle = 0,
+		Forward = 1,
+	}
+	
+	public enum DisableCondition
+	{
+		DisableAfterReverse = -1,
+		DoNotDisable = 0,
+		DisableAfterForward = 1,
+	}
+	
+	public enum EnableCondition
+	{
+		DoNothing = 0,
+		EnableThenPlay = 1,
+	}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class timer : MonoBehaviour {
+	public UILabel timeLabel;
+
+	public static int minutes;
+	public static float seconds;
+	/// <summary>
+	/// Static fields outlive scene reloads, which is why Start resets minutes and seconds.
+	/// </summary>
+	public static bool salvaTempo = true;
+	
+	void Start () {	
+		minutes = 0;
+		seconds = 0;		
+
+		print("Last Time:"+P31Prefs.getInt("lastMinutes").ToString("F0")+
+			"'"+P31Prefs.getFloat("lastSeconds").ToString("F0")+"'");
+	}
+	
+	void Update () {
+		if(Game.started && !Game.isPaused){
+			Cronometer();	
+            timeLabel.text = minutes.ToString("F0") + "'" + seconds.ToString("F0") + "''";
+        }
+	}
+	
+	void Cronometer(){
+		if(!Game.isDead){
+			seconds += Time.deltaTime;
+			
+			// Rolls over at 59 and drops the fraction, so 59.02 seconds becomes 1 minute 0
+			// seconds.
+			if(seconds >= 59){
+				minutes++;
+				seconds = 0;
+			}
+		}
+	}	
+}
