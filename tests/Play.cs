@@ -1,0 +1,32 @@
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts the game afresh in a scene, then plays typed commands as the start reads them.</summary>
+public static class Play
+{
+	public static void From(string scene, string language = "en_US")
+	{
+		System.Environment.SetEnvironmentVariable("LANG", language);
+		Scenes.Register();
+		PlayerPrefs.DeleteAll();
+		Engine.Reset(scene);
+		Engine.Frame();
+	}
+
+	/// <summary>The menu as a player reaches it, past the intro.</summary>
+	public static void Menu(string language = "en_US")
+	{
+		From("intro", language);
+		Type("click TapToStart");
+	}
+
+	public static string Type(string line) { return Program.Command(line); }
+
+	public static string Label(string name) { return GameObject.Find(name).GetComponent<UILabel>().text; }
+
+	public static bool Active(string name) { return GameObject.Find(name) != null; }
+
+	public static bool Logged(string line) { return Engine.log.Contains(line); }
+}
