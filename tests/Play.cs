@@ -11,6 +11,9 @@ public static class Play
 		System.Environment.SetEnvironmentVariable("LANG", language);
 		Scenes.Register();
 		PlayerPrefs.DeleteAll();
+		// A window left open by the last test would still read open: a new process starts closed.
+		foreach (System.Type type in typeof(Game).Assembly.GetTypes())
+			type.GetField("isOpen")?.SetValue(null, false);
 		Engine.Reset(scene);
 		Engine.Frame();
 	}
