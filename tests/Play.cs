@@ -25,6 +25,15 @@ public static class Play
 		Type("click TapToStart");
 	}
 
+	/// <summary>A run past the tutorial, started from the menu.</summary>
+	public static void Run()
+	{
+		Menu();
+		P31Prefs.setInt("tutorial", 2);
+		Type("click StartButton");
+		Type("wait 3.1");
+	}
+
 	public static string Type(string line) { return Program.Command(line); }
 
 	public static string Label(string name) { return GameObject.Find(name).GetComponent<UILabel>().text; }
