@@ -234,7 +234,7 @@ public static class Scenes
 	{
 		var room = Obj("TrophyRoom");
 		var window = RewardWindow(room);
-		Goal(room, window, "goalTime", 1, 0, 30).time = true;
+		Goal(room, window, "goalTime", 7, 1, 30).time = true;
 		Goal(room, window, "goalCoins", 2, 50, 0).coins = true;
 		Goal(room, window, "goalWater", 3, 3, 0).water = true;
 		Goal(room, window, "goalMeters", 31, 1000, 0).meters = true;

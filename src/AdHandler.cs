@@ -11,6 +11,11 @@ public class AdHandler : MonoBehaviour
 	public static string adColonyAppID = string.Empty;
 	public static string adColonyZoneID = string.Empty;
 
+    void Start()
+    {
+        Initialize();
+    }
+
     void OnEnable()
     {
         Chartboost.didFailToCacheInterstitialEvent += didFailToCacheChartboost;

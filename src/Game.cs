@@ -121,7 +121,7 @@ public class Game : MonoBehaviour {
 		playerMoves = playerMover.GetComponent<PlayerMoves> ();
 		playerControllerScript = playerMover.transform.parent.GetComponent<playerController>();
 		personagem = GameObject.FindWithTag ("personagem");
-	
+		started = true;
 	}
 
 	void Update() {
@@ -244,6 +244,7 @@ public class Game : MonoBehaviour {
 
 		isRevived=true;
 		isDead = false;
+		lifeCount--;
 		audioManager.PlayTheme ();
 		Energy.tamanhoEnergia.y = 1.47f;
 		blackEnd.SetActive (false);
@@ -282,6 +283,7 @@ public class Game : MonoBehaviour {
 			coinCounter.salvaCoins = true;
 			SaveStats ();
 			aguaCounter.salvaAgua = true;
+			missionManager.checkMissions = true;
 			
 			audioManager.playBlackEnd = true;
 

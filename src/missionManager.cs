@@ -392,9 +392,7 @@ public class missionManager : MonoBehaviour
 			mission2.text = m2first+"500"+m2last;
 			mission3.text = m3first+"17"+m3last;
 			if(P31Prefs.getInt("m25") <= 1){
-			// The label asks for 4:30, but this test needs a whole five minutes, either in the
-			// last run or as the best.
-			if(P31Prefs.getInt("lastMinutes") >= 5 || P31Prefs.getInt("bestMinutes") >= 5){
+			if((P31Prefs.getInt("lastMinutes") == 4 && P31Prefs.getFloat("lastSeconds") >= 30) || (P31Prefs.getInt("lastMinutes") > 4) ){
 					P31Prefs.setInt("m25",1);
 					P31Prefs.setInt("r1",1);
 					mission1.color = Color.green;
@@ -425,8 +423,7 @@ public class missionManager : MonoBehaviour
 		
 		if(playerLevel == 10){
 			mission1.text = m1first+"10"+m1last1;
-			// The label shows 500 coins, while the check below needs a lastScore of 1000.
-			mission2.text = m2first+"500"+m2last;
+			mission2.text = m2first+"1000"+m2last;
 			mission3.text = m3first+"18"+m3last;
 			if(P31Prefs.getInt("m28") <= 1){
 			if(P31Prefs.getInt("lastMinutes") >= 10 || P31Prefs.getInt("bestMinutes") >= 10){

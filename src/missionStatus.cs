@@ -35,9 +35,9 @@ public class missionStatus : MonoBehaviour
 		
 		rewardWindow.SetActive(false);
 		
-		// Both parts are compared on their own. For example, 3 minutes and 10 seconds fails a 1
-		// minute 30 goal, because 10 is less than 30.
-		if(time && P31Prefs.getInt("lastMinutes") >= quantidade1 && P31Prefs.getFloat("lastSeconds") >= quantidade2 && P31Prefs.getInt("m"+numero) == 0){
+		// The same minute with the seconds reached, or more minutes: 3 minutes 10 seconds meets a 1
+		// minute 30 goal.
+		if(time && ((P31Prefs.getInt("lastMinutes") == quantidade1 && P31Prefs.getFloat("lastSeconds") >= quantidade2) || P31Prefs.getInt("lastMinutes") > quantidade1) && P31Prefs.getInt("m"+numero) == 0){
 			Reward();
 		}
 		

@@ -41,4 +41,21 @@ public static class Play
 	public static bool Active(string name) { return GameObject.Find(name) != null; }
 
 	public static bool Logged(string line) { return Engine.log.Contains(line); }
+	public static levelGenerator Generator { get { return GameObject.Find("levelGenerator").GetComponent<levelGenerator>(); } }
+	public static Transform Runner { get { return GameObject.Find("Player").transform; } }
+
+	// A copy of a part of the scene's segments, in a lane the given distance ahead of the runner.
+	public static GameObject Place(GameObject prefab, float x, float distance)
+	{
+		return Object.Instantiate(prefab, new Vector3(x, 0, Runner.position.z + distance), Quaternion.identity);
+	}
+
+	public static GameObject Part(GameObject segment, string name) { return segment.transform.FindChild(name).gameObject; }
+
+	/// <summary>Puts the runner against a barrier at once.</summary>
+	public static void Crash()
+	{
+		Place(Part(Generator.level01[0], "barreira"), 0, 0.3f);
+		Type("wait 0.1");
+	}
 }

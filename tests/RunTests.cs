@@ -4,17 +4,6 @@ using Xunit;
 
 public class RunTests
 {
-	static levelGenerator Generator { get { return GameObject.Find("levelGenerator").GetComponent<levelGenerator>(); } }
-	static Transform Runner { get { return GameObject.Find("Player").transform; } }
-
-	// A copy of a part of the scene's segments, in a lane the given distance ahead of the runner.
-	static GameObject Place(GameObject prefab, float x, float distance)
-	{
-		return Object.Instantiate(prefab, new Vector3(x, 0, Runner.position.z + distance), Quaternion.identity);
-	}
-
-	static GameObject Part(GameObject segment, string name) { return segment.transform.FindChild(name).gameObject; }
-
 	// Takes the track's own pickups of a layer out of the way, so a count sees only the placed one.
 	static void Clear(int layer)
 	{
@@ -55,36 +44,36 @@ public class RunTests
 	{
 		Play.Run();
 		float farthest = Engine.Live().Where(go => go.name == "fim").Max(go => go.transform.position.z);
-		float start = Runner.position.z;
+		float start = Play.Runner.position.z;
 		Play.Type("wait 3");
-		Assert.True(Runner.position.z > start + 40);
+		Assert.True(Play.Runner.position.z > start + 40);
 		Assert.True(Engine.Live().Where(go => go.name == "fim").Max(go => go.transform.position.z) > farthest);
 
 		Clear(10);
 		int coins = coinCounter.coins;
-		Place(Part(Generator.tutorial1[0], "moeda"), 0, 0.3f);
+		Play.Place(Play.Part(Play.Generator.tutorial1[0], "moeda"), 0, 0.3f);
 		Play.Type("wait 0.02");
 		Assert.Equal(coins + 1, coinCounter.coins);
 		Assert.Equal(coinCounter.coins.ToString(), Play.Label("coinsLabel"));
-		Place(Generator.specialItems[1], 0, 0.3f);
+		Play.Place(Play.Generator.specialItems[1], 0, 0.3f);
 		Play.Type("wait 0.02");
 		Assert.True(coinCounter.doubleCoins);
 		Clear(10);
 		coins = coinCounter.coins;
-		Place(Part(Generator.tutorial1[0], "moeda"), 0, 0.3f);
+		Play.Place(Play.Part(Play.Generator.tutorial1[0], "moeda"), 0, 0.3f);
 		Play.Type("wait 0.02");
 		Assert.Equal(coins + 2, coinCounter.coins);
 
 		Clear(4);
 		Energy.tamanhoEnergia.y = 0.5f;
-		Place(Part(Generator.tutorial1[1], "garrafa"), 0, 0.3f);
+		Play.Place(Play.Part(Play.Generator.tutorial1[1], "garrafa"), 0, 0.3f);
 		Play.Type("wait 0.02");
 		Assert.InRange(Energy.tamanhoEnergia.y, 0.89f, 0.9f);
 		Assert.Equal(1, aguaCounter.aguaNumber);
 
 		Play.Type("tap");
 		Play.Type("wait 0.1");
-		Assert.True(Runner.position.y > 0.5f);
+		Assert.True(Play.Runner.position.y > 0.5f);
 		Play.Type("wait 1");
 		for (int layer = 12; layer <= 16; layer++) Clear(layer);
 		Play.Type("swipe right");
@@ -102,12 +91,12 @@ public class RunTests
 	public void SpecialsRunOutAndSlowMotionEnds()
 	{
 		Play.Run();
-		Place(Generator.specialItems[0], 0, 0.3f);
-		Place(Generator.specialItems[1], 0, 0.3f);
+		Play.Place(Play.Generator.specialItems[0], 0, 0.3f);
+		Play.Place(Play.Generator.specialItems[1], 0, 0.3f);
 		Play.Type("wait 0.1");
 		Assert.True(PlayerMoves.miniChar);
 		Assert.True(Play.Active("specialBar1") && Play.Active("specialBar2"));
-		Place(Part(Generator.level01[0], "barreira"), 0, 2);
+		Play.Place(Play.Part(Play.Generator.level01[0], "barreira"), 0, 2);
 		Play.Type("wait 0.5");
 		Assert.False(Game.isDead);
 
@@ -117,7 +106,7 @@ public class RunTests
 		Assert.False(Play.Active("specialBar1") || Play.Active("specialBar2"));
 		Assert.True(Play.Logged("sound: powerUpEndAudio"));
 
-		Place(Part(Generator.level01[1], "slow"), 0, 0.3f);
+		Play.Place(Play.Part(Play.Generator.level01[1], "slow"), 0, 0.3f);
 		Play.Type("wait 0.1");
 		Assert.Equal(0.6f, Time.timeScale);
 		Play.Type("wait 5");
@@ -135,7 +124,7 @@ public class RunTests
 	public void ObstaclesKill(int segment, string obstacle, string death)
 	{
 		Play.Run();
-		Place(Part(Generator.level01[segment], obstacle), 0, 3);
+		Play.Place(Play.Part(Play.Generator.level01[segment], obstacle), 0, 3);
 		Play.Type("wait 0.5");
 		Assert.True(Play.Logged(death));
 		Assert.True(Game.isDead);
@@ -149,9 +138,9 @@ public class RunTests
 	{
 		Play.Run();
 		Energy.tamanhoEnergia.y = 0.5f;
-		Place(Generator.levelUp, 0, 0.3f);
-		Place(Part(Generator.level01[0], "barreira"), 0, 2.5f);
-		GameObject pool = Place(Part(Generator.level01[0], "killCube"), 0, 5);
+		Play.Place(Play.Generator.levelUp, 0, 0.3f);
+		Play.Place(Play.Part(Play.Generator.level01[0], "barreira"), 0, 2.5f);
+		GameObject pool = Play.Place(Play.Part(Play.Generator.level01[0], "killCube"), 0, 5);
 		Play.Type("wait 0.1");
 		Assert.True(Game.godMode);
 		Assert.InRange(Energy.tamanhoEnergia.y, 1.46f, 1.47f);
