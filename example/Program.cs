@@ -102,7 +102,7 @@ public static class Program
 			{
 				System.Type type = script.GetType();
 				if (Has(type, "OnClick") && !buttons.Contains(go.name)) buttons.Add(go.name);
-				if (type.GetField("isOpen") != null || script is reward) windows.Add(go.name);
+				if (type.GetField("isOpen", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy) != null || script is reward) windows.Add(go.name);
 			}
 		}
 		text.Append("buttons: " + string.Join(", ", buttons) + "\n");

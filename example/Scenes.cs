@@ -125,8 +125,8 @@ public static class Scenes
 		buy.precoLabel = Label("price", unlock);
 		buy.buyButton = Obj("buyWithMoney", unlock, false);
 		t.buyLabel = Label("buyLabel", buy.buyButton);
-		t.Yes = Label("unlockYesLabel", buy.gameObject);
-		t.No = Closer("unlockNo", unlock);
+		t.Yes = Label("unlockYesLabel", buy.gameObject, "YES");
+		t.No = Closer("unlockNo", unlock, "NO");
 
 		// The runner picker: 11 runners, each with the padlock that unlockChar shows while locked.
 		var left = Obj("left", main).AddComponent<changeChar>();
@@ -145,16 +145,15 @@ public static class Scenes
 			left.cadeado[i] = padlock;
 		}
 
-		var exitLabel = Label("exitLabel", exitPopup, "EXIT?");
-		t.exitLabel = exitLabel;
+		t.exitLabel = Label("exitLabel", exitPopup, "EXIT THE GAME?");
 		var exitYes = Obj("exitYes", exitPopup);
 		exitYes.AddComponent<exitYes>();
-		t.exitYes = Label("exitYesLabel", exitYes);
-		t.exitNo = Closer("exitNo", exitPopup);
+		t.exitYes = Label("exitYesLabel", exitYes, "YES");
+		t.exitNo = Closer("exitNo", exitPopup, "NO");
 
 		t.rateLabel = Label("rateLabel", rate);
-		t.rateYes = Label("rateYes", rate);
-		t.rateNo = Closer("rateNo", rate);
+		t.rateYes = Label("rateYes", rate, "YES");
+		t.rateNo = Closer("rateNo", rate, "NO");
 		t.remindLabel = Closer("remindLater", rate);
 
 		var store = Obj("StorePanel");
@@ -167,10 +166,10 @@ public static class Scenes
 		s.delay = Label("delay", store);
 		s.restorePurchasesLabel = Label("restorePurchases", store);
 		var getIt = Obj("getItButton", store).AddComponent<getItButton>();
-		getIt.buttonLabel = Label("getItLabel", getIt.gameObject);
-		getIt.itemLabel = Label("itemLabel", store);
+		getIt.buttonLabel = Label("getItLabel", getIt.gameObject, "GET IT");
+		getIt.itemLabel = Label("itemLabel", store, "LIVES");
 		getIt.getItPopup = Obj("GetItPopup", store);
-		getIt.popUpLabel = Label("getItPopupLabel", getIt.getItPopup);
+		getIt.popUpLabel = Label("getItPopupLabel", getIt.getItPopup, "GET IT?");
 		var yes = Obj("getItYes", getIt.getItPopup).AddComponent<getItYes>();
 		yes.GetItPopup = getIt.getItPopup;
 		yes.precoLabel = Label("getItPrice", getIt.getItPopup, "500");
@@ -195,18 +194,18 @@ public static class Scenes
 		t.watchVideoPopupLabel = Label("watchVideoLabel", video);
 		var watchYes = Obj("watchVideoYes", video);
 		watchYes.AddComponent<WatchVideoYesNo>().yes = true;
-		t.watchVideoYes = Label("watchVideoYesLabel", watchYes);
+		t.watchVideoYes = Label("watchVideoYesLabel", watchYes, "YES");
 		var watchNo = Obj("watchVideoNo", video);
 		watchNo.AddComponent<WatchVideoYesNo>();
-		t.watchVideoNo = Label("watchVideoNoLabel", watchNo);
+		t.watchVideoNo = Label("watchVideoNoLabel", watchNo, "NO");
 
 		var like = Obj("LikeWindow");
 		like.AddComponent<LikeWindow>();
 		t.freeCoinsPopupLabel = Label("likeLabel", like);
 		var url = Obj("urlButton", like);
 		url.AddComponent<urlButton>();
-		t.freeCoinsYes = Label("urlButtonLabel", url);
-		t.freeCoinsNo = Closer("likeNo", like);
+		t.freeCoinsYes = Label("urlButtonLabel", url, "YES");
+		t.freeCoinsNo = Closer("likeNo", like, "NO");
 
 		var options = Obj("OptionsWindow", null, false);
 		options.AddComponent<OptionsWindow>();
@@ -222,7 +221,7 @@ public static class Scenes
 	{
 		var go = Obj("loading");
 		var l = go.AddComponent<loading>();
-		l.label1 = Label("label1", go);
+		l.label1 = Label("label1", go, "REMEMBER:");
 		l.label2 = Label("label2", go);
 		l.foto = Obj("foto", go).AddComponent<UISprite>();
 		l.charFoto = Obj("charFoto", go).AddComponent<UISprite>();
@@ -293,9 +292,9 @@ public static class Scenes
 		game.flash = Obj("flash", startGame, false);
 
 		var tips = Obj("tutorialTips", startGame, false).AddComponent<TutorialTips>();
-		tips.swipe = Label("swipeTip", tips.gameObject);
-		tips.tap = Label("tapTip", tips.gameObject);
-		tips.water = Label("waterTip", tips.gameObject);
+		tips.swipe = Label("swipeTip", tips.gameObject, "SWIPE\nHERE\nTO MOVE");
+		tips.tap = Label("tapTip", tips.gameObject, "TAP\nHERE\nTO JUMP");
+		tips.water = Label("waterTip", tips.gameObject, "COLLECT WATER\nTO REFILL YOUR ENERGY");
 		tips.swipeTutorial = Obj("swipeTutorial", tips.gameObject, false);
 		tips.tapTutorial = Obj("tapTutorial", tips.gameObject, false);
 		tips.waterTutorial = Obj("waterTutorial", tips.gameObject, false);

@@ -1,16 +1,2 @@
-using UnityEngine;
-
-public class ExitWindow : MonoBehaviour {
-
-	public static bool isOpen = false;
-
-	void OnEnable(){
-		isOpen = true;
-	}
-	void OnDisable(){
-		Invoke ("Close", 0.1F);
-	}
-	void Close(){
-		isOpen = false;
-	}
+public class ExitWindow : windowFlag<ExitWindow> {
 }

@@ -1,16 +1,2 @@
-using UnityEngine;
-
-public class OptionsWindow : MonoBehaviour {
-
-	public static bool isOpen = false;
-
-	void OnEnable(){
-		isOpen = true;
-	}
-	void OnDisable(){
-		Invoke ("Close", 0.1F);
-	}
-	void Close(){
-		isOpen = false;
-	}
+public class OptionsWindow : windowFlag<OptionsWindow> {
 }

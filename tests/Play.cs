@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -13,7 +14,7 @@ public static class Play
 		PlayerPrefs.DeleteAll();
 		// A window left open by the last test would still read open: a new process starts closed.
 		foreach (System.Type type in typeof(Game).Assembly.GetTypes())
-			type.GetField("isOpen")?.SetValue(null, false);
+			if (!type.IsGenericTypeDefinition) type.GetField("isOpen", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy)?.SetValue(null, false);
 		Engine.Reset(scene);
 		Engine.Frame();
 	}

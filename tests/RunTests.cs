@@ -86,7 +86,8 @@ public class RunTests
 		Assert.True(Game.isDead);
 	}
 
-	// Job 9: the mushroom's mini runner passes a barrier; both specials' bars run out; slow motion ends.
+	// Job 9: the mushroom's mini runner passes a barrier; both specials' bars run out; slow motion
+	// ends; a bonus life counts.
 	[Fact]
 	public void SpecialsRunOutAndSlowMotionEnds()
 	{
@@ -105,6 +106,12 @@ public class RunTests
 		Assert.False(Game.isSpecial1 || Game.isSpecial2 || PlayerMoves.miniChar || coinCounter.doubleCoins);
 		Assert.False(Play.Active("specialBar1") || Play.Active("specialBar2"));
 		Assert.True(Play.Logged("sound: powerUpEndAudio"));
+
+		int lives = Game.lifeCount;
+		Play.Place(Play.Generator.specialItems[2], 0, 0.3f);
+		Play.Type("wait 0.1");
+		Assert.Equal(lives + 1, Game.lifeCount);
+		Assert.Equal(lives + 1, P31Prefs.getInt("life"));
 
 		Play.Place(Play.Part(Play.Generator.level01[1], "slow"), 0, 0.3f);
 		Play.Type("wait 0.1");
