@@ -265,6 +265,7 @@ public static class Scenes
 	{
 		var generator = Obj("levelGenerator").AddComponent<levelGenerator>();
 		Segments(generator);
+		// Before StartGame, so that at game over the water is saved in the frame before the goals' check.
 		Obj("aguaCounter").AddComponent<aguaCounter>();
 		var clock = Obj("timer").AddComponent<timer>();
 		clock.timeLabel = Label("timeLabel", clock.gameObject);
