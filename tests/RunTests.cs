@@ -102,7 +102,13 @@ public class RunTests
 		Assert.False(Game.isDead);
 
 		Engine.log.Clear();
-		Play.Type("wait 10");
+		for (int second = 0; second < 10; second++)
+		{
+			// The track's own specials, spawned far ahead, are taken away so that none refills a bar.
+			foreach (GameObject item in Engine.Live().Where(go => go.name == "cogumelo" || go.name == "doubleCoins").ToList())
+				item.SetActive(false);
+			Play.Type("wait 1");
+		}
 		Assert.False(Game.isSpecial1 || Game.isSpecial2 || PlayerMoves.miniChar || coinCounter.doubleCoins);
 		Assert.False(Play.Active("specialBar1") || Play.Active("specialBar2"));
 		Assert.True(Play.Logged("sound: powerUpEndAudio"));
