@@ -42,6 +42,7 @@ public static class Play
 	public static bool Active(string name) { return GameObject.Find(name) != null; }
 
 	public static bool Logged(string line) { return Engine.log.Contains(line); }
+
 	public static levelGenerator Generator { get { return GameObject.Find("levelGenerator").GetComponent<levelGenerator>(); } }
 	public static Transform Runner { get { return GameObject.Find("Player").transform; } }
 
