@@ -61,6 +61,10 @@ public static class Scenes
 		tap.AddComponent<UILabel>();
 		tap.AddComponent<tradutorIntro>().label = tap.GetComponent<UILabel>();
 		tap.AddComponent<back>();
+		AudioManager();
+		var ads = Obj("AdHandler");
+		ads.AddComponent<AdHandler>();
+		ads.AddComponent<DontDestroy>();
 	}
 
 	static GameObject AudioManager()
@@ -80,11 +84,6 @@ public static class Scenes
 
 	static void Menu()
 	{
-		AudioManager();
-		var ads = Obj("AdHandler");
-		ads.AddComponent<AdHandler>();
-		ads.AddComponent<DontDestroy>();
-
 		var exitPopup = Obj("ExitPopup", null, false);
 		exitPopup.AddComponent<ExitWindow>();
 		var rate = Obj("RateWindow", null, false);
@@ -293,12 +292,12 @@ public static class Scenes
 		game.flash = Obj("flash", startGame, false);
 
 		var tips = Obj("tutorialTips", startGame, false).AddComponent<TutorialTips>();
-		tips.swipe = Label("swipeTip", tips.gameObject, "SWIPE\nHERE\nTO MOVE");
-		tips.tap = Label("tapTip", tips.gameObject, "TAP\nHERE\nTO JUMP");
-		tips.water = Label("waterTip", tips.gameObject, "COLLECT WATER\nTO REFILL YOUR ENERGY");
 		tips.swipeTutorial = Obj("swipeTutorial", tips.gameObject, false);
 		tips.tapTutorial = Obj("tapTutorial", tips.gameObject, false);
 		tips.waterTutorial = Obj("waterTutorial", tips.gameObject, false);
+		tips.swipe = Label("swipeTip", tips.swipeTutorial, "SWIPE\nHERE\nTO MOVE");
+		tips.tap = Label("tapTip", tips.tapTutorial, "TAP\nHERE\nTO JUMP");
+		tips.water = Label("waterTip", tips.waterTutorial, "COLLECT WATER\nTO REFILL YOUR ENERGY");
 		foreach (var arrow in new[] { tips.swipeTutorial, tips.tapTutorial, tips.waterTutorial }) arrow.AddComponent<Animation>();
 		game.tutorialTips = tips.gameObject;
 

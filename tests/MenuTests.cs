@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -80,6 +81,7 @@ public class MenuTests
 	public void StartGoesThroughTheLoadingScreen()
 	{
 		Play.Menu();
+		P31Prefs.setInt("tutorial", 2);
 		Play.Type("click StartButton");
 		Assert.Equal("loading", Engine.scene);
 		Assert.Contains(Play.Label("label1"), new[] { "REMEMBER:", "OUR NEW GAME:" });
@@ -87,6 +89,10 @@ public class MenuTests
 		Assert.Equal("loading", Engine.scene);
 		Play.Type("wait 0.3");
 		Assert.Equal("gameplay", Engine.scene);
+
+		// The kept AudioManager and AdHandler are made once, in the intro, not on each menu visit.
+		Play.Type("click exit");
+		Assert.Equal(new[] { "menu", "AudioManager", "AdHandler", "Chartboost: init" }, new[] { Engine.scene }.Concat(Engine.Live().Select(go => go.name).Where(name => name == "AudioManager" || name == "AdHandler")).Concat(Engine.log.Where(line => line == "Chartboost: init")));
 	}
 
 	// Job 12: the cheat keys, three fingers and the cheat button.

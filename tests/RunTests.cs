@@ -20,11 +20,13 @@ public class RunTests
 		Assert.True(levelGenerator.tutorial);
 		Assert.True(Play.Active("tutorialTips"));
 		Assert.False(Play.Active("PausePanel"));
+		Assert.False(Play.Active("swipeTip"));
 		Play.Type("wait 3.1");
 		Assert.True(Play.Active("swipeTutorial"));
 		Assert.Equal(1, levelGenerator.tutorialLevel);
 		Play.Type("wait 6");
 		Assert.True(Play.Active("tapTutorial"));
+		Assert.False(Play.Active("swipeTip"));
 		Assert.Equal(2, levelGenerator.tutorialLevel);
 		Play.Type("wait 6");
 		Assert.True(Play.Active("waterTutorial"));
