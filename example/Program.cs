@@ -101,20 +101,13 @@ public static class Program
 			foreach (MonoBehaviour script in go.GetComponents<MonoBehaviour>())
 			{
 				System.Type type = script.GetType();
-				if (Has(type, "OnClick") && !buttons.Contains(go.name)) buttons.Add(go.name);
+				if (Engine.Handler(type, "OnClick") != null && !buttons.Contains(go.name)) buttons.Add(go.name);
 				if (type.GetField("isOpen", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy) != null || script is reward) windows.Add(go.name);
 			}
 		}
 		text.Append("buttons: " + string.Join(", ", buttons) + "\n");
 		text.Append("windows: " + string.Join(", ", windows) + "\n");
 		return text.ToString();
-	}
-
-	static bool Has(System.Type type, string method)
-	{
-		for (; type != null; type = type.BaseType)
-			if (type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) != null) return true;
-		return false;
 	}
 
 	// The log since the last command, a repeated line once with its count.

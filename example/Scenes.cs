@@ -55,6 +55,16 @@ public static class Scenes
 		return Label(name + "Label", close, text);
 	}
 
+	// The last and best score and time.
+	static void Stats(GameObject parent)
+	{
+		var stats = Obj("stats", parent).AddComponent<statsGUI>();
+		stats.lastScoreLabel = Label("lastScore", stats.gameObject);
+		stats.bestScoreLabel = Label("bestScore", stats.gameObject);
+		stats.lastTimeLabel = Label("lastTime", stats.gameObject);
+		stats.bestTimeLabel = Label("bestTime", stats.gameObject);
+	}
+
 	static void Intro()
 	{
 		var tap = Obj("TapToStart");
@@ -106,11 +116,7 @@ public static class Scenes
 		var bank = Obj("bankCoins", main);
 		bank.AddComponent<bankCoins>().bankCoinsLabel = bank.AddComponent<UILabel>();
 		At(Obj("coinIcon", main), -1.2f, 0, 0).AddComponent<iconPositioner>();
-		var stats = Obj("stats", main).AddComponent<statsGUI>();
-		stats.lastScoreLabel = Label("lastScore", stats.gameObject);
-		stats.bestScoreLabel = Label("bestScore", stats.gameObject);
-		stats.lastTimeLabel = Label("lastTime", stats.gameObject);
-		stats.bestTimeLabel = Label("bestTime", stats.gameObject);
+		Stats(main);
 		var cheats = Obj("cheats", main).AddComponent<cheats>();
 		cheats.moreMoney = true;
 		cheats.moreLife = true;
@@ -319,11 +325,7 @@ public static class Scenes
 		game.blackEnd = Obj("blackEnd", startGame, false);
 
 		game.gameOver = Obj("GameOver", startGame, false);
-		var stats = Obj("stats", game.gameOver).AddComponent<statsGUI>();
-		stats.lastScoreLabel = Label("lastScore", stats.gameObject);
-		stats.bestScoreLabel = Label("bestScore", stats.gameObject);
-		stats.lastTimeLabel = Label("lastTime", stats.gameObject);
-		stats.bestTimeLabel = Label("bestTime", stats.gameObject);
+		Stats(game.gameOver);
 		var window = RewardWindow(game.gameOver);
 		var missions = Obj("missionManager", game.gameOver).AddComponent<missionManager>();
 		missions.mission1 = Mission(missions.gameObject, window, 1);
