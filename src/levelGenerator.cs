@@ -106,9 +106,8 @@ private void Update()
             }
         }
 
-        // Matches any minute from 1 up once past second 20, so later tiers must stay below to
-        // override it each frame.
-        if (timer.minutes >= 1 && timer.seconds > 20)
+        // Minute 1 past second 20; its values stay until a later tier sets its own.
+        if (timer.minutes == 1 && timer.seconds > 20)
         {
             levelAtual = level03;
             lifeChance = 1;

@@ -34,13 +34,11 @@ public class loading : MonoBehaviour
 
         if (Application.systemLanguage.ToString() == "Spanish")
         {
-            // Spanish uses the same heading text as Portuguese.
-            label1.text = "LEMBRE-SE:";
+            label1.text = "RECUERDA:";
         }
 
 
-        // Range gives 0 to 5; 4 matches no branch, so the screen keeps its default sprites with
-        // only the heading set.
+        // Range gives 0 to 5; 0 to 3 show a tip, 4 and 5 the ad.
         frase = Random.Range(0, 6);
 
         if (frase == 0)
@@ -133,9 +131,9 @@ public class loading : MonoBehaviour
         }
 
 
-        // Only frase 5 reaches here; the tip pictures are cleared and the ad objects shown
+        // Frase 4 and 5 reach here; the tip pictures are cleared and the ad objects shown
         // instead.
-        if (frase >= 5)
+        if (frase >= 4)
         {
             foto.spriteName = null;
 			charFoto.spriteName = null;

@@ -29,11 +29,11 @@ public class timer : MonoBehaviour {
 		if(!Game.isDead){
 			seconds += Time.deltaTime;
 			
-			// Rolls over at 59 and drops the fraction, so 59.02 seconds becomes 1 minute 0
+			// Rolls over at 60 and keeps the fraction, so 60.02 seconds becomes 1 minute 0.02
 			// seconds.
-			if(seconds >= 59){
+			if(seconds >= 60){
 				minutes++;
-				seconds = 0;
+				seconds -= 60;
 			}
 		}
 	}	

@@ -36,7 +36,8 @@ public class ProgressTests
 		Assert.False(Play.Active("WatchTrailerButton"));
 	}
 
-	// Job 8's clock: the timer runs with the run, and the second tier's speed and drain come after 34 s.
+	// Job 8's clock: the timer runs with the run and turns a minute at 60 s; the second tier's speed
+	// and drain come after 34 s, and the last tier's stay past minute 5.
 	[Fact]
 	public void ClockRaisesTheTier()
 	{
@@ -49,6 +50,16 @@ public class ProgressTests
 		Assert.Equal(13f, PlayerMoves.speed);
 		Assert.Equal(0.04f, Energy.tempo);
 		Assert.False(Game.isDead);
+		Play.Type("wait 26");
+		Assert.Equal("1'1''", Play.Label("timeLabel"));
+
+		timer.minutes = 4;
+		timer.seconds = 25;
+		Play.Type("wait 0.1");
+		timer.minutes = 5;
+		Play.Type("wait 0.1");
+		Assert.Equal(0.055f, Energy.tempo);
+		Assert.Equal(0.55f, playerController.changeSpeed);
 	}
 
 	// Job 10: a death with a life left offers revive, which spends it; with none, game over saves the run.
@@ -101,6 +112,12 @@ public class ProgressTests
 		Assert.Equal(Color.white, GameObject.Find("mission2").GetComponent<UILabel>().color);
 		Assert.Equal("-BEBER 17 BOTELLA", Play.Label("mission3"));
 		Assert.Equal(9, P31Prefs.getInt("playerLevel"));
+
+		P31Prefs.setInt("playerLevel", 10);
+		GameOverAfter(0, 5, 600, 0);
+		Play.Type("wait 0.1");
+		Assert.Equal("-CONSEGUIR 1000 MONEDAS", Play.Label("mission2"));
+		Assert.Equal(0, P31Prefs.getInt("m29"));
 
 		P31Prefs.setInt("playerLevel", 0);
 		GameOverAfter(0, 31, 60, 3);
