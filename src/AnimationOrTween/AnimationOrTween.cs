@@ -1,15 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Video zone kinds available to the ad code.
-/// </summary>
-public enum ADCVideoZoneType
-{
-	None,
-	Interstitial,
-	V4VC
-}
-
 namespace AnimationOrTween
 {
 	public enum Trigger

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Video zone kinds available to the ad code.
+/// </summary>
+public enum ADCVideoZoneType
+{
+	None,
+	Interstitial,
+	V4VC
+}
