@@ -173,7 +173,7 @@ public class Game : MonoBehaviour {
 			NGUITools.SetActive(flash,true);
 			tempoFlash += Time.deltaTime;
 			if (tempoFlash > 1.5f) {
-				tempoFlash = 00;
+				tempoFlash = 0;
 				NGUITools.SetActive(flash,false);
 				isFlash = false;
 			}

@@ -28,14 +28,14 @@ public class agua : MonoBehaviour
     {
         if (P31Prefs.getInt("choosenChar") != 9)
         {
-            global::audioManager.playAgua = true;
+            audioManager.playAgua = true;
             Energy.tamanhoEnergia.y += 0.4f;
             aguaCounter.aguaNumber++;
         }
 
         if (P31Prefs.getInt("choosenChar") == 9)
         {
-            global::audioManager.playZombie = true;
+            audioManager.playZombie = true;
             Energy.tamanhoEnergia.y += 0.4f;
             aguaCounter.aguaNumber++;
         }
@@ -43,7 +43,7 @@ public class agua : MonoBehaviour
         // Character 10 also gets 2 coins on top of the energy refill above, since both checks run.
         if (P31Prefs.getInt("choosenChar") == 10)
         {
-            this.audioManager.PlayMoedas();
+            audioManager.PlayMoedas();
             coinCounter.coins += 2;
         }
 

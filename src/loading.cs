@@ -17,7 +17,7 @@ public class loading : MonoBehaviour
 
     private void Awake()
     {
-        this.audioManager = GameObject.Find("AudioManager").GetComponent<audioManager>();
+        audioManager = GameObject.Find("AudioManager").GetComponent<audioManager>();
     }
 
     private void Start()
@@ -181,7 +181,7 @@ public class loading : MonoBehaviour
     {
         // Theme is stopped before loading, as the audio manager is looked up by name and may carry
         // over.
-        this.audioManager.StopTheme();
+        audioManager.StopTheme();
         Application.LoadLevel("gameplay");
     }
 }
