@@ -4,7 +4,7 @@ using Xunit;
 
 public class MenuTests
 {
-	// Job 1: the menu in Portuguese, the starting lives granted once, Escape and the exit popup.
+	// The menu in Portuguese, the starting lives granted once, Escape and the exit popup.
 	[Fact]
 	public void MenuSpeaksTheLanguageGrantsLivesOnceAndExitsFromItsPopup()
 	{
@@ -39,7 +39,7 @@ public class MenuTests
 		Assert.Equal("RATE OUR GAME AND\nGET 200 FREE COINS", Play.Label("rateLabel"));
 	}
 
-	// Job 2: left from the first runner wraps to the last and saves it; a locked runner blocks START.
+	// Left from the first runner wraps to the last and saves it; a locked runner blocks START.
 	[Fact]
 	public void PickerWrapsAndALockedRunnerCannotStart()
 	{
@@ -57,7 +57,7 @@ public class MenuTests
 		Assert.True(Play.Logged("sound: errorAudio"));
 	}
 
-	// Job 4: three lives for 500 coins, and nothing taken when the bank is short.
+	// Three lives for 500 coins, and nothing taken when the bank is short.
 	[Fact]
 	public void LivesCostFiveHundredCoins()
 	{
@@ -76,7 +76,7 @@ public class MenuTests
 		Assert.True(Play.Logged("sound: errorAudio"));
 	}
 
-	// Job 6: START shows the loading screen with a tip, then gameplay after three seconds.
+	// START shows the loading screen with a tip, then gameplay after three seconds.
 	[Fact]
 	public void StartGoesThroughTheLoadingScreen()
 	{
@@ -95,7 +95,7 @@ public class MenuTests
 		Assert.Equal(new[] { "menu", "AudioManager", "AdHandler", "Chartboost: init" }, new[] { Engine.scene }.Concat(Engine.Live().Select(go => go.name).Where(name => name == "AudioManager" || name == "AdHandler")).Concat(Engine.log.Where(line => line == "Chartboost: init")));
 	}
 
-	// Job 12: the cheat keys, three fingers and the cheat button.
+	// The cheat keys, three fingers and the cheat button.
 	[Fact]
 	public void CheatsAddCoinsAndLives()
 	{

@@ -19,7 +19,7 @@ public class ProgressTests
 		Play.Crash();
 	}
 
-	// Job 5: the menu's video offer pays 50 coins; game over's video button gives a life.
+	// The menu's video offer pays 50 coins; game over's video button gives a life.
 	[Fact]
 	public void VideosPayCoinsAndALife()
 	{
@@ -36,7 +36,7 @@ public class ProgressTests
 		Assert.False(Play.Active("WatchTrailerButton"));
 	}
 
-	// Job 8's clock: the timer runs with the run and turns a minute at 60 s; the second tier's speed
+	// The timer runs with the run and turns a minute at 60 s; the second tier's speed
 	// and drain come after 34 s, and the last tier's stay past minute 5.
 	[Fact]
 	public void ClockRaisesTheTier()
@@ -62,7 +62,7 @@ public class ProgressTests
 		Assert.Equal(0.55f, playerController.changeSpeed);
 	}
 
-	// Job 10: a death with a life left offers revive, which spends it; with none, game over saves the run.
+	// A death with a life left offers revive, which spends it; with none, game over saves the run.
 	[Fact]
 	public void ReviveSpendsALifeAndGameOverSavesTheRun()
 	{
@@ -98,7 +98,7 @@ public class ProgressTests
 		Assert.Equal("1' 20''", Play.Label("lastTime"));
 	}
 
-	// Job 11: goals met at game over turn green and, all three met, raise the level; the trophy
+	// Goals met at game over turn green and, all three met, raise the level; the trophy
 	// room's goal is claimed once and its window pays once.
 	[Fact]
 	public void GoalsAreCheckedAtGameOverAndClaimedOnce()

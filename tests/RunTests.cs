@@ -10,7 +10,7 @@ public class RunTests
 		foreach (GameObject go in Engine.Live().Where(go => go.layer == layer).ToList()) go.SetActive(false);
 	}
 
-	// Job 7: the first run steps through the tips on tutorial segments, then saves the tutorial done.
+	// The first run steps through the tips on tutorial segments, then saves the tutorial done.
 	[Fact]
 	public void FirstRunIsTheTutorial()
 	{
@@ -40,7 +40,7 @@ public class RunTests
 		Assert.False(Game.isDead);
 	}
 
-	// Job 8: track ahead, coins (doubled under double coins), water, jump, lanes, and empty energy.
+	// Track ahead, coins (doubled under double coins), water, jump, lanes, and empty energy.
 	[Fact]
 	public void RunnerRunsCollectsJumpsChangesLaneAndTiresOut()
 	{
@@ -88,7 +88,7 @@ public class RunTests
 		Assert.True(Game.isDead);
 	}
 
-	// Job 9: the mushroom's mini runner passes a barrier; both specials' bars run out; slow motion
+	// The mushroom's mini runner passes a barrier; both specials' bars run out; slow motion
 	// ends; a bonus life counts.
 	[Fact]
 	public void SpecialsRunOutAndSlowMotionEnds()
@@ -129,7 +129,7 @@ public class RunTests
 		Assert.False(Game.isDead);
 	}
 
-	// Job 9: each obstacle layer kills a runner that meets it.
+	// Each obstacle layer kills a runner that meets it.
 	[Theory]
 	[InlineData(0, "barreira", "Morto na barreira")]
 	[InlineData(0, "killCube", "Morto na piscina")]
@@ -146,7 +146,7 @@ public class RunTests
 		Assert.True(Play.Active("reviveButton"));
 	}
 
-	// Job 9: the level-up marker fills the energy and gives god mode, which passes a barrier and
+	// The level-up marker fills the energy and gives god mode, which passes a barrier and
 	// makes the pool solid.
 	[Fact]
 	public void LevelUpGivesGodModeThatPassesObstacles()
@@ -167,7 +167,7 @@ public class RunTests
 		Assert.True(pool.GetComponent<BoxCollider>().isTrigger);
 	}
 
-	// Job 13: a life pack's purchase refreshes the lives shown in the run.
+	// A life pack's purchase refreshes the lives shown in the run.
 	[Fact]
 	public void BoughtLifePackShowsInTheLivesLabel()
 	{

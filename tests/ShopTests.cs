@@ -3,7 +3,7 @@ using Xunit;
 
 public class ShopTests
 {
-	// Job 3: the chosen runner's padlock opens the unlock popup, which buys it from the bank.
+	// The chosen runner's padlock opens the unlock popup, which buys it from the bank.
 	[Fact]
 	public void UnlockingARunnerTakesItsPriceOnlyWhenTheBankCoversIt()
 	{
