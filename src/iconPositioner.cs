@@ -22,12 +22,12 @@ public float iconPosition7 = -1.94f;
 
 		// Below 10 the x position is left unchanged; each band covers one more digit, e.g. 250
 		// coins falls in 100..999 and uses iconPosition3.
-		if(bank >= 10 && bank <100) 								{iconPosition.x = iconPosition2;}
-		if(bank >= 100 && bank<1000) 								{iconPosition.x = iconPosition3;}
-		if(bank >= 1000 && bank<10000) 							{iconPosition.x = iconPosition4;}
-		if(bank >= 10000 && bank<100000) 							{iconPosition.x = iconPosition5;}
-		if(bank >= 100000 && bank<1000000) 						{iconPosition.x = iconPosition6;}
-		if(bank >= 1000000) 									{iconPosition.x = iconPosition7;}
+		if(bank >= 10 && bank <100) 						{iconPosition.x = iconPosition2;}
+		if(bank >= 100 && bank<1000) 						{iconPosition.x = iconPosition3;}
+		if(bank >= 1000 && bank<10000) 						{iconPosition.x = iconPosition4;}
+		if(bank >= 10000 && bank<100000) 					{iconPosition.x = iconPosition5;}
+		if(bank >= 100000 && bank<1000000) 					{iconPosition.x = iconPosition6;}
+		if(bank >= 1000000) 								{iconPosition.x = iconPosition7;}
 
 		gameObject.transform.localPosition = iconPosition;
 	}
